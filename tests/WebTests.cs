@@ -1,6 +1,7 @@
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -31,9 +32,9 @@ namespace Altetro.Tests
                 Task<string[]> server = Task.Run(() =>
                 {
                     HttpListenerContext context = listener.GetContext();
-                    string body = new StreamReader(context.Request.InputStream, System.Text.Encoding.UTF8).ReadToEnd();
+                    string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     var got = new[] { context.Request.HttpMethod, context.Request.ContentType, body };
-                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(reply);
+                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();
                     return got;
@@ -42,7 +43,10 @@ namespace Altetro.Tests
                 const string sent = "računalo;1;2;3";
                 WebRequest request = Web.Upit(url, sent);
                 Assert.Equal(reply, Web.Odgovor(request));
-                Assert.Equal(new[] { request.Method, request.ContentType, sent }, await server);
+                string[] received = await server;
+                // Method and content type come from StringTable, so a failure must not print them.
+                Assert.True(received[0] == request.Method && received[1] == request.ContentType);
+                Assert.Equal(sent, received[2]);
             }
             finally
             {
